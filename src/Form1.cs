@@ -34,8 +34,8 @@ namespace CreadorMallasAuto
             }
 
             // After a cancelled dialog, pathInput keeps any earlier choice, so a previously picked
-            // file can still be processed.
-            if (File.Exists(pathInput))
+            // file can still be processed. Nothing is processed until an output folder is chosen.
+            if (File.Exists(pathInput) && !String.IsNullOrEmpty(pathOutput))
             {
                 MessageBox.Show("Al terminar el proceso la aplicación se cerrará automáticamente y se abrirán:\n \n1) La carpeta de las mallas \n2) Un reporte de estatus\n \nPUEDES DAR OK A ESTA VENTANA", "Iniciando proceso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // The buttons are disabled so a second run cannot start; ReadArchiveEscolar closes
@@ -43,13 +43,12 @@ namespace CreadorMallasAuto
                 btnOpenPath.Enabled = false;
                 btnOpen.Enabled = false;
                 ReadArchiveEscolar(pathInput);
+                lblTimerTime.Text = "El proceso a terminado.";
             }
             else
             {
-                MessageBox.Show("No se ha procesado ningun archivo.\nRevisa que hayas seleccionado el archivo de escolar.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("No se ha procesado ningun archivo.\nRevisa que hayas seleccionado la carpeta para las mallas y el archivo de escolar.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-
-            lblTimerTime.Text = "El proceso a terminado.";
         }
 
         private void btnOpenPath_Click(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace CreadorMallasAuto.Tests
@@ -54,6 +55,37 @@ namespace CreadorMallasAuto.Tests
                 "2026A,ING,1004,Raul,Vega,Cruz,FIS2,6,70,",
             }, File.ReadAllLines(Path.Combine(dir, "formated.csv")));
             Assert.StartsWith("Se leyeron 3 lineas de 5", File.ReadLines(Path.Combine(dir, "readme.txt")).First());
+        }
+
+        [Fact]
+        public void OpenInput_WithoutOutputFolder_ProcessesNothing()
+        {
+            var input = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            File.WriteAllLines(input, new[] { Row("a", "b", "c", "d", "e", "f", "g", "h", "Inscrito", "90") });
+            var form = new Form1();
+            var dialog = (OpenFileDialog)typeof(Form1).GetField("openFileDialog1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            dialog.FileName = input;
+
+            // Presses the default button of every dialog and message the click opens: the input
+            // file is picked and each notice is accepted, while no output folder was chosen.
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.AcceptButton != null).ToList())
+                {
+                    open.AcceptButton.PerformClick();
+                }
+            };
+            timer.Start();
+            typeof(Form1).GetMethod("btnOpen_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { null, null });
+            timer.Stop();
+
+            // The file was picked, but the form stays open with its buttons on, so that the
+            // folder can still be chosen.
+            Assert.Equal(input, form.pathInput);
+            Assert.False(form.IsDisposed);
+            Assert.True(form.Controls["btnOpenPath"].Enabled);
         }
     }
 }
