@@ -196,7 +196,7 @@ namespace CreadorMallasAuto
                 sw2.WriteLine($"Tus mallas se encuentran en {pathOutput} \n \nEn este momento la aplicación se ha cerrado.\nPara volver a iniciar el proceso da doble click en la aplicación.");
                 sw2.Close();
 
-                OpenOputFilesFolder();
+                OpenOutputFilesFolder();
 
                 // Closing the main form ends the application.
                 Close();
@@ -210,7 +210,7 @@ namespace CreadorMallasAuto
             
         }
 
-        private void OpenOputFilesFolder()
+        private void OpenOutputFilesFolder()
         {
             System.Diagnostics.Process prc = new System.Diagnostics.Process();
             prc.StartInfo.FileName = "explorer";
