@@ -86,13 +86,13 @@ namespace CreadorMallasAuto
                 string[] arrLine = File.ReadAllLines(path);
                 var split = arrLine.ToList().Select(l => l.Split(',')).ToList();
 
-                List<string> validColumsList = new List<string>();
-                foreach (var dataRow in split[0].ToList())
+                List<string> headerColumns = new List<string>();
+                foreach (var header in split[0].ToList())
                 {
-                    validColumsList.Add(dataRow.ToString());
+                    headerColumns.Add(header.ToString());
                 }
 
-                List<string> validColumsList2 = new List<string>() {
+                List<string> validColumns = new List<string>() {
                     "Clave Ejercicio Academico",
                     "Clave Programa Academico",
                     "Matricula",
@@ -105,12 +105,12 @@ namespace CreadorMallasAuto
                     "Desc Estatus Insc Grupo"
                 };
 
-                // Output column order follows validColumsList2, not the file. Headers missing from
+                // Output column order follows validColumns, not the file. Headers missing from
                 // the file are silently skipped.
                 List<int> indices = new List<int>();
-                foreach (string validColum in validColumsList2)
+                foreach (string validColumn in validColumns)
                 {
-                    if (validColumsList.Contains(validColum)) { indices.Add(validColumsList.IndexOf(validColum)); }
+                    if (headerColumns.Contains(validColumn)) { indices.Add(headerColumns.IndexOf(validColumn)); }
                 }
 
 
