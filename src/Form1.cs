@@ -84,12 +84,12 @@ namespace CreadorMallasAuto
             try
             {
                 string[] arrLine = File.ReadAllLines(path);
-                var split = arrLine.ToList().Select(l => l.Split(',')).ToList();
+                var split = arrLine.Select(l => l.Split(',')).ToList();
 
                 List<string> headerColumns = new List<string>();
-                foreach (var header in split[0].ToList())
+                foreach (var header in split[0])
                 {
-                    headerColumns.Add(header.ToString());
+                    headerColumns.Add(header);
                 }
 
                 List<string> validColumns = new List<string>() {
@@ -117,17 +117,16 @@ namespace CreadorMallasAuto
                 var lines = arrLine.ToList();
                 // The loop runs backwards so RemoveAt does not shift rows still to be checked. The
                 // header row is tested too, and any row with fewer than 35 fields throws.
-                for(int i = lines.Count() - 1; i >= 0; --i)
+                for(int i = lines.Count - 1; i >= 0; --i)
                 {
-                    var x = lines[i];
-                    var y = x.Split(',');
-                    if (y[34].Contains("Baja")) { lines.RemoveAt(i); }
+                    var fields = lines[i].Split(',');
+                    if (fields[34].Contains("Baja")) { lines.RemoveAt(i); }
                 }
 
 
                 // Drops the last matched column, normally "Desc Estatus Insc Grupo", so the status
                 // used for filtering is not written.
-                indices.RemoveAt(indices.Count() - 1);
+                indices.RemoveAt(indices.Count - 1);
                 // This assumes the header survived the "Baja" filter above and is still at
                 // position 0.
                 lines.RemoveAt(0);//quitamos el header original del archivo
@@ -162,7 +161,7 @@ namespace CreadorMallasAuto
                             }
                             // Every output line ends with a trailing comma, and no header row is
                             // written.
-                            sb.Append($"{val}" + ",");
+                            sb.Append(val + ",");
                         }
                         else
                         {
@@ -180,7 +179,7 @@ namespace CreadorMallasAuto
                 foreach (var outputLine in outputListOfLines)
                 {
                     c++;
-                    sw.WriteLine(outputLine.ToString());
+                    sw.WriteLine(outputLine);
                 }
                 sw.Close();
                 stopWatch.Stop();
@@ -189,7 +188,7 @@ namespace CreadorMallasAuto
                 StreamWriter sw2 = new StreamWriter(pathOutput + "\\readme.txt");
                 // c counts only written data rows. The total also includes the header and the
                 // withdrawn rows.
-                sw2.WriteLine($"Se leyeron {c.ToString()} lineas de {arrLine.Count().ToString()} en el archivo. \n");
+                sw2.WriteLine($"Se leyeron {c} lineas de {arrLine.Length} en el archivo. \n");
                 // Milliseconds are padded to two digits only. For example, 5 shows as "05" and 123
                 // stays "123".
                 sw2.WriteLine($"El proceso se ha ejecutado en: {ts.Hours.ToString().PadLeft(2, '0')} hh {ts.Minutes.ToString().PadLeft(2, '0')} mm {ts.Seconds.ToString().PadLeft(2, '0')} ss {ts.Milliseconds.ToString().PadLeft(2, '0')} ms \n");
