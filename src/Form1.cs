@@ -55,16 +55,16 @@ namespace CreadorMallasAuto
         {
             // A file dialog is used to pick a folder. The placeholder name "Temp" lets OK be
             // pressed without an existing file, and only its directory is kept.
-            var f = new OpenFileDialog();
-            f.ValidateNames = false;
-            f.CheckFileExists = false;
-            f.CheckPathExists = true;
+            var folderDialog = new OpenFileDialog();
+            folderDialog.ValidateNames = false;
+            folderDialog.CheckFileExists = false;
+            folderDialog.CheckPathExists = true;
 
-            f.FileName = "Temp";
-            if (f.ShowDialog() == DialogResult.OK)
+            folderDialog.FileName = "Temp";
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
-                lblOutputPath.Text = Path.GetDirectoryName(f.FileName);
-                pathOutput = Path.GetDirectoryName(f.FileName);
+                lblOutputPath.Text = Path.GetDirectoryName(folderDialog.FileName);
+                pathOutput = Path.GetDirectoryName(folderDialog.FileName);
             }
             else
             {
@@ -174,26 +174,26 @@ namespace CreadorMallasAuto
                 }
 
                 // Any existing formated.csv in the folder is overwritten.
-                StreamWriter sw = new StreamWriter(pathOutput + "\\formated.csv");
-                int c = 0;
+                StreamWriter csvWriter = new StreamWriter(pathOutput + "\\formated.csv");
+                int writtenLines = 0;
                 foreach (var outputLine in outputListOfLines)
                 {
-                    c++;
-                    sw.WriteLine(outputLine);
+                    writtenLines++;
+                    csvWriter.WriteLine(outputLine);
                 }
-                sw.Close();
+                csvWriter.Close();
                 stopWatch.Stop();
                 TimeSpan ts = stopWatch.Elapsed;
 
-                StreamWriter sw2 = new StreamWriter(pathOutput + "\\readme.txt");
-                // c counts only written data rows. The total also includes the header and the
-                // withdrawn rows.
-                sw2.WriteLine($"Se leyeron {c} lineas de {arrLine.Length} en el archivo. \n");
+                StreamWriter readmeWriter = new StreamWriter(pathOutput + "\\readme.txt");
+                // writtenLines counts only written data rows. The total also includes the header and
+                // the withdrawn rows.
+                readmeWriter.WriteLine($"Se leyeron {writtenLines} lineas de {arrLine.Length} en el archivo. \n");
                 // Milliseconds are padded to two digits only. For example, 5 shows as "05" and 123
                 // stays "123".
-                sw2.WriteLine($"El proceso se ha ejecutado en: {ts.Hours.ToString().PadLeft(2, '0')} hh {ts.Minutes.ToString().PadLeft(2, '0')} mm {ts.Seconds.ToString().PadLeft(2, '0')} ss {ts.Milliseconds.ToString().PadLeft(2, '0')} ms \n");
-                sw2.WriteLine($"Tus mallas se encuentran en {pathOutput} \n \nEn este momento la aplicación se ha cerrado.\nPara volver a iniciar el proceso da doble click en la aplicación.");
-                sw2.Close();
+                readmeWriter.WriteLine($"El proceso se ha ejecutado en: {ts.Hours.ToString().PadLeft(2, '0')} hh {ts.Minutes.ToString().PadLeft(2, '0')} mm {ts.Seconds.ToString().PadLeft(2, '0')} ss {ts.Milliseconds.ToString().PadLeft(2, '0')} ms \n");
+                readmeWriter.WriteLine($"Tus mallas se encuentran en {pathOutput} \n \nEn este momento la aplicación se ha cerrado.\nPara volver a iniciar el proceso da doble click en la aplicación.");
+                readmeWriter.Close();
 
                 OpenOutputFilesFolder();
 
